@@ -1,0 +1,65 @@
+using System;
+using Autodesk.Revit;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+using Autodesk.Revit.Attributes;
+using Autodesk.Revit.Structural;
+using Autodesk.Revit.DB.ExtensibleStorage;
+using System.Runtime.CompilerServices;
+using Autodesk.Revit.Proxy.Exceptions;
+
+namespace Autodesk.Revit.Proxy.DB.Structure
+{
+/// <summary>
+/// Common proxy base for analytical panels and openings; it adds no native state of its own over
+/// the analytical element proxy.
+/// </summary>
+internal class AnalyticalSurfaceBaseProxy : AnalyticalElementProxy
+{
+    
+    private void ReleaseOnDispose()
+    {
+      this.ReleaseUnmanagedResources(true);
+      // Suppresses finalization once the resources have been released explicitly.
+      GC.SuppressFinalize((object) this);
+    }
+
+    
+    private void ReleaseOnFinalize()
+    {
+      this.ReleaseUnmanagedResources(false);
+    }
+
+    internal virtual void ReleaseUnmanagedResources(bool disposing)
+    {
+    }
+
+    /// <summary>
+    /// Base disposal runs in finally, so the base's native object is released even if the release
+    /// hook throws.
+    /// </summary>
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing)
+      {
+        try
+        {
+          this.ReleaseOnDispose();
+          return;
+        }
+        finally
+        {
+          base.Dispose(true);
+        }
+      }
+      try
+      {
+        this.ReleaseOnFinalize();
+      }
+      finally
+      {
+        base.Dispose(false);
+      }
+    }
+  }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.Proxy.DB.Structure
+{
+    /// <summary>
+    /// Holds no native pointer of its own; all native cleanup is left to ElementProxy.
+    /// </summary>
+    internal class LoadCaseProxy : ElementProxy
+    {
+        private void DisposeResources()
+        {
+            ReleaseUnmanagedResources(true);
+            GC.SuppressFinalize(this);
+        }
+
+        private void FinalizeResources()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+
+        internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+        }
+
+        /// <summary>
+        /// The base Dispose runs in a finally block, so the element's cleanup is not skipped if
+        /// this class's release step throws.
+        /// </summary>
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    DisposeResources();
+                }
+                finally { base.Dispose(true); }
+            }
+            else
+            {
+                try
+                {
+                    FinalizeResources();
+                }
+                finally { base.Dispose(false); }
+            }
+        }
+    }
+}
