@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -31,7 +32,7 @@ internal partial class Module1
         // points at the caller's parameter rather than at this helper.
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\StructuralAnalysis\\StructuralAnalysisDBAPI\\inc\\APIReleaseConditionsProxyTypeConverter.h", 82, h), convParam.ArgName, convParam.ToString());
       }
-      *((long*) nativeObj) = managedObj.getNativeObjectAsReleaseConditions();
+      *((long*) nativeObj) = (long) managedObj.getNativeObjectAsReleaseConditions();
     }
 
     /// <summary>
@@ -67,7 +68,7 @@ internal partial class Module1
         string h = "APIElementProxyTypeConverter::ManagedToNative";
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Revit\\RevitDBAPI\\inc\\APIElementProxyTypeConverter.h", 79, h), convParam.ArgName, convParam.ToString());
       }
-      *((long*) nativeObj) = managedObj.getNativeObjectAsElement();
+      *((long*) nativeObj) = (long) managedObj.getNativeObjectAsElement();
     }
 
     /// <summary>
@@ -136,7 +137,7 @@ internal partial class Module1
         string h = "APICurveLoopProxyTypeConverter::ManagedToNative";
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Foundation\\GeomUtilAPI\\inc\\APICurveLoopProxyTypeConverter.h", 79, h), convParam.ArgName, convParam.ToString());
       }
-      *((long*) nativeObj) = managedObj.getNativeObjectAsCurveLoop();
+      *((long*) nativeObj) = (long) managedObj.getNativeObjectAsCurveLoop();
     }
 
     /// <summary>
@@ -198,7 +199,7 @@ internal partial class Module1
         string h = "APIAreaLoadTypeProxyTypeConverter::ManagedToNative";
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\StructuralAnalysis\\StructuralAnalysisDBAPI\\inc\\APIAreaLoadTypeProxyTypeConverter.h", 79, h), convParam.ArgName, convParam.ToString());
       }
-      *((long*) nativeObj) = managedObj.getNativeObjectAsAreaLoadType();
+      *((long*) nativeObj) = (long) managedObj.getNativeObjectAsAreaLoadType();
     }
 
     internal static unsafe CurveLoopArrayHandle* ZeroAngHandle(CurveLoopArrayHandle* h)
@@ -260,7 +261,7 @@ internal partial class Module1
         string h = "APIPickProxyTypeConverter::ManagedToNative";
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Foundation\\GeomUtilAPI\\inc\\APIPickProxyTypeConverter.h", 75, h), convParam.ArgName, convParam.ToString());
       }
-      *((long*) nativeObj) = managedObj.getNativeObjectAsConstPick();
+      *((long*) nativeObj) = (long) managedObj.getNativeObjectAsConstPick();
     }
 
     internal static unsafe object BoundaryConditionsProxy_BoundaryConditions_Creator(
@@ -312,7 +313,7 @@ internal partial class Module1
         string h = "APIMemberForcesServiceDataProxyTypeConverter::ManagedToNative";
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\StructuralAnalysis\\StructuralAnalysisDBAPI\\inc\\APIMemberForcesServiceDataProxyTypeConverter.h", 75, h), convParam.ArgName, convParam.ToString());
       }
-      *((long*) nativeObj) = managedObj.getNativeObjectAsMemberForcesServiceData();
+      *((long*) nativeObj) = (long) managedObj.getNativeObjectAsMemberForcesServiceData();
     }
 
     /// <summary>
@@ -363,7 +364,7 @@ internal partial class Module1
         string h = "APILineLoadTypeProxyTypeConverter::ManagedToNative";
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\StructuralAnalysis\\StructuralAnalysisDBAPI\\inc\\APILineLoadTypeProxyTypeConverter.h", 79, h), convParam.ArgName, convParam.ToString());
       }
-      *((long*) nativeObj) = managedObj.getNativeObjectAsLineLoadType();
+      *((long*) nativeObj) = (long) managedObj.getNativeObjectAsLineLoadType();
     }
 
     internal static unsafe object LineLoadProxy_LineLoad_Creator(
@@ -435,7 +436,7 @@ internal partial class Module1
         string h = "APILoadComponentProxyTypeConverter::ManagedToNative";
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\StructuralAnalysis\\StructuralAnalysisDBAPI\\inc\\APILoadComponentProxyTypeConverter.h", 82, h), convParam.ArgName, convParam.ToString());
       }
-      *((long*) nativeObj) = managedObj.getNativeObjectAsLoadComponent();
+      *((long*) nativeObj) = (long) managedObj.getNativeObjectAsLoadComponent();
     }
 
     internal static unsafe ElementIdArrayHandle* ZeroAmbHandle(ElementIdArrayHandle* h)
@@ -469,7 +470,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteLoadComponent(LoadComponent* h, uint A_0)
     {
-      Module1.DestructLoadComponent(h);
+      Module1.DestroyLoadComponent(h);
       if (((int) A_0 & 1) != 0)
         Module1.delete((void*) h, 16UL);
       // The pointer is returned even after the memory is freed; callers may compare it but must
@@ -508,7 +509,7 @@ internal partial class Module1
     internal static unsafe void* DeleteMemberForces(MemberForces* h, uint A_0)
     {
       // The destructor always runs; memory is freed only when bit 0 of the flags is set.
-      Module1.DestructMemberForces(h);
+      Module1.DestroyMemberForces(h);
       if (((int) A_0 & 1) != 0)
         Module1.delete((void*) h, 56UL);
       return (void*) h;
@@ -544,7 +545,7 @@ internal partial class Module1
         string h = "APIPointLoadTypeProxyTypeConverter::ManagedToNative";
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\StructuralAnalysis\\StructuralAnalysisDBAPI\\inc\\APIPointLoadTypeProxyTypeConverter.h", 79, h), convParam.ArgName, convParam.ToString());
       }
-      *((long*) nativeObj) = managedObj.getNativeObjectAsPointLoadType();
+      *((long*) nativeObj) = (long) managedObj.getNativeObjectAsPointLoadType();
     }
 
     internal static unsafe object PointLoadProxy_PointLoad_Creator(
@@ -565,7 +566,7 @@ internal partial class Module1
     {
       // The destructor always runs; memory is freed only when bit 0 of the flags is set. The size
       // given to delete must match the allocation.
-      Module1.DestructReleaseConditions(h);
+      Module1.DestroyReleaseConditions(h);
       if (((int) A_0 & 1) != 0)
         Module1.delete((void*) h, 7UL);
       return (void*) h;
@@ -581,7 +582,7 @@ internal partial class Module1
       ADocument** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      Module1.ConvertDocumentProxyToNative(managedObj, nativeObj, convParam);
+      Module1.ConvertDocumentToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ConvertElementIdToNative(
@@ -589,7 +590,7 @@ internal partial class Module1
       ElementId* nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      Module1.ConvertElementIdProxyToNative(managedObj, nativeObj, convParam);
+      Module1.ConvertElementIdValueToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ConvertAnalyticalLinkFromNative(
@@ -607,7 +608,7 @@ internal partial class Module1
     {
       // Enum conversions are direct casts with no range check. Values unknown to the proxy enum
       // pass through as unnamed members, so the numeric values of both enums must stay in step.
-      managedObj = (Autodesk.Revit.Proxy.DB.Structure.AnalyticalFixityStateProxy) *nativeObj;
+      managedObj = (Autodesk.Revit.Proxy.DB.Structure.AnalyticalFixityStateProxy)(*nativeObj);
     }
 
     internal static unsafe void ConvertFixityStateToNative(
@@ -666,7 +667,7 @@ internal partial class Module1
       StructuralSectionShape.Enum* nativeObj,
       ref Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionShapeProxy managedObj)
     {
-      managedObj = (Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionShapeProxy) *nativeObj;
+      managedObj = (Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionShapeProxy)(*nativeObj);
     }
 
     internal static unsafe void ConvertCurveToNative(
@@ -674,7 +675,7 @@ internal partial class Module1
       GCurve** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      Module1.ConvertCurveProxyToNative(managedObj, nativeObj, convParam);
+      Module1.ConvertCurveToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ConvertAnalyticalMemberFromNative(
@@ -696,7 +697,7 @@ internal partial class Module1
       ReleaseType.Enum* nativeObj,
       ref Autodesk.Revit.Proxy.DB.Structure.ReleaseTypeProxy managedObj)
     {
-      managedObj = (Autodesk.Revit.Proxy.DB.Structure.ReleaseTypeProxy) *nativeObj;
+      managedObj = (Autodesk.Revit.Proxy.DB.Structure.ReleaseTypeProxy)(*nativeObj);
     }
 
     internal static unsafe void ConvertReleaseTypeToNative(
@@ -738,7 +739,7 @@ internal partial class Module1
       XYZUtils.XYZ* nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      Module1.ConvertXYZProxyToNative(managedObj, nativeObj, convParam);
+      Module1.ConvertXyzToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ConvertMemberForcesToNative(
@@ -746,14 +747,14 @@ internal partial class Module1
       MemberForces** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      Module1.ConvertMemberForcesProxyToNative(managedObj, nativeObj, convParam);
+      Module1.ConvertMemberForcesToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ConvertNodeConnectionStatusFromNative(
       AnalyticalNodeConnectionStatus.Enum* nativeObj,
       ref Autodesk.Revit.Proxy.DB.Structure.AnalyticalNodeConnectionStatusProxy managedObj)
     {
-      managedObj = (Autodesk.Revit.Proxy.DB.Structure.AnalyticalNodeConnectionStatusProxy) *nativeObj;
+      managedObj = (Autodesk.Revit.Proxy.DB.Structure.AnalyticalNodeConnectionStatusProxy)(*nativeObj);
     }
 
     internal static unsafe void ConvertElementToNativeRef(
@@ -887,7 +888,7 @@ internal partial class Module1
       BoundaryConditionsPreset.Enum* nativeObj,
       ref Autodesk.Revit.Proxy.DB.Structure.BoundaryConditionsPresetProxy managedObj)
     {
-      managedObj = (Autodesk.Revit.Proxy.DB.Structure.BoundaryConditionsPresetProxy) *nativeObj;
+      managedObj = (Autodesk.Revit.Proxy.DB.Structure.BoundaryConditionsPresetProxy)(*nativeObj);
     }
 
     internal static unsafe void ConvertBoundaryPresetToNative(
@@ -912,5 +913,161 @@ internal partial class Module1
       ManagedProxyToNativeParameter convParam)
     {
       *nativeObj = (TranslationRotationValue.Enum) managedObj;
+    }
+
+    /// <summary>
+    /// As ConvertMemberForcesToManaged does, the handle is cleared and the new proxy owns the loop.
+    /// </summary>
+    internal static unsafe void CreateCurveLoopProxy(
+      CurveLoopHandle* nativeObj,
+      ref Autodesk.Revit.Proxy.DB.CurveLoopProxy managedObj)
+    {
+      CurveLoop* native = Module1.TakeCurveLoop(nativeObj);
+      managedObj = native == null ? (Autodesk.Revit.Proxy.DB.CurveLoopProxy) null : new Autodesk.Revit.Proxy.DB.CurveLoopProxy(native);
+    }
+
+    /// <summary>
+    /// Reads an owner array: each proxy takes its curve loop and the slot is cleared.
+    /// </summary>
+    internal static unsafe void ReadCurveLoopList(
+      HandleBase* nativeObj,
+      ref IList<Autodesk.Revit.Proxy.DB.CurveLoopProxy> managedObj,
+      _api_proxytype_tag_ownerarr arrayType)
+    {
+      List<Autodesk.Revit.Proxy.DB.CurveLoopProxy> list = new List<Autodesk.Revit.Proxy.DB.CurveLoopProxy>();
+      AwgIterator it;
+      AwgIterator end;
+      Module1.CurveLoopVectorIteratorBegin((HandleReleaseBase*) nativeObj, &it);
+      Module1.CurveLoopIteratorAssign(&end, *(CurveLoopHandle**) ((long*) nativeObj + 1));
+      for (; !Module1.AwgIteratorEquals(&it, &end); Module1.AwgIteratorAdvance(&it))
+      {
+        Autodesk.Revit.Proxy.DB.CurveLoopProxy proxy = null;
+        Module1.ConvertCurveLoopFromNative(Module1.AwgIteratorDereference(&it), ref proxy);
+        list.Add(proxy);
+      }
+      managedObj = list;
+    }
+
+    /// <summary>
+    /// Stores the proxies' curve loops; the proxies keep ownership.
+    /// </summary>
+    internal static unsafe void WriteCurveLoopList(
+      ref IList<Autodesk.Revit.Proxy.DB.CurveLoopProxy> managedObj,
+      CurveLoopArrayHandle* nativeObj,
+      ManagedProxyToNativeParameter convParam,
+      _api_proxytype_tag_ownerarrref colType)
+    {
+      if (managedObj == null)
+      {
+        Module1.ApplyNullPolicy(nativeObj, sizeof(CurveLoopArrayHandle), convParam);
+        return;
+      }
+      Module1.AllocateVector(nativeObj, managedObj.Count, 8);
+      for (int i = 0; i < managedObj.Count; i++)
+        Module1.ConvertCurveLoopToNative(managedObj[i], (CurveLoop**) Module1.CurveLoopVectorElementAt((HandleReleaseBase*) nativeObj, i), convParam);
+    }
+
+    internal static unsafe void WriteXYZList(
+      ref IList<Autodesk.Revit.Proxy.DB.XYZProxy> managedObj,
+      NativeValueCarrier* nativeObj,
+      ManagedProxyToNativeParameter convParam,
+      _api_proxytype_tag_arr arrayType)
+    {
+      if (managedObj == null)
+      {
+        Module1.ApplyNullPolicy(nativeObj, sizeof(NativeValueCarrier), convParam);
+        return;
+      }
+      XYZUtils.XYZ* first = (XYZUtils.XYZ*) Module1.AllocateVector(nativeObj, managedObj.Count, sizeof(XYZUtils.XYZ));
+      for (int i = 0; i < managedObj.Count; i++)
+        Module1.ConvertXyzToNative(managedObj[i], first + i, convParam);
+    }
+
+    internal static unsafe void WriteIntList(
+      ref IList<int> managedObj,
+      IntArrayHandle* nativeObj,
+      ManagedProxyToNativeParameter convParam,
+      _api_proxytype_tag_arr arrayType)
+    {
+      if (managedObj == null)
+      {
+        Module1.ApplyNullPolicy(nativeObj, sizeof(IntArrayHandle), convParam);
+        return;
+      }
+      int[] values = new int[managedObj.Count];
+      managedObj.CopyTo(values, 0);
+      void* first = Module1.AllocateVector(nativeObj, values.Length, 4);
+      fixed (int* source = values)
+        Module1.CopyFourByteElements(first, source, (ulong) values.Length, false);
+    }
+
+    /// <summary>
+    /// Reads an owner array: each proxy takes its release conditions and the slot is cleared.
+    /// </summary>
+    internal static unsafe void ReadReleaseConditionsList(
+      ReleaseConditionsArrayHandle* nativeObj,
+      ref IList<Autodesk.Revit.Proxy.DB.Structure.ReleaseConditionsProxy> managedObj,
+      _api_proxytype_tag_ownerarr arrayType)
+    {
+      List<Autodesk.Revit.Proxy.DB.Structure.ReleaseConditionsProxy> list = new List<Autodesk.Revit.Proxy.DB.Structure.ReleaseConditionsProxy>();
+      AwdIterator it;
+      AwdIterator end;
+      Module1.ReleaseConditionsIteratorBegin((NativeHandleTicket*) nativeObj, &it);
+      Module1.ReleaseConditionsIteratorAssign(&end, *(ReleaseConditionsHandle**) ((long*) nativeObj + 1));
+      for (; !Module1.AwdIteratorEquals(&it, &end); Module1.AwdIteratorAdvance(&it))
+      {
+        Autodesk.Revit.Proxy.DB.Structure.ReleaseConditionsProxy proxy = null;
+        Module1.ConvertReleaseConditionsToManaged(Module1.AwdIteratorDereference(&it), ref proxy);
+        list.Add(proxy);
+      }
+      managedObj = list;
+    }
+
+    /// <summary>
+    /// Reads an owner array: each proxy takes its member forces and the slot is cleared.
+    /// </summary>
+    internal static unsafe void ReadMemberForcesList(
+      MemberForcesArrayHandle* nativeObj,
+      ref IList<Autodesk.Revit.Proxy.DB.Structure.MemberForcesProxy> managedObj,
+      _api_proxytype_tag_ownerarr arrayType)
+    {
+      List<Autodesk.Revit.Proxy.DB.Structure.MemberForcesProxy> list = new List<Autodesk.Revit.Proxy.DB.Structure.MemberForcesProxy>();
+      AweIterator it;
+      AweIterator end;
+      Module1.MemberForcesIteratorBegin((MemberForcesVector*) nativeObj, &it);
+      Module1.MemberForcesIteratorAssign(&end, *(MemberForcesHandle**) ((long*) nativeObj + 1));
+      for (; !Module1.AweIteratorEquals(&it, &end); Module1.AweIteratorAdvance(&it))
+      {
+        Autodesk.Revit.Proxy.DB.Structure.MemberForcesProxy proxy = null;
+        Module1.ConvertMemberForcesToManaged(Module1.AweIteratorDereference(&it), ref proxy);
+        list.Add(proxy);
+      }
+      managedObj = list;
+    }
+
+    /// <summary>
+    /// Reads a native ordered set in order. Its first word is the tree's head node, whose parent is
+    /// the root; every node holds left, parent and right at 0, 8 and 16, an is-head byte at 25, and
+    /// its ElementId at 32, where AlbValueOffset reads it.
+    /// </summary>
+    internal static unsafe void ReadElementIdSet(
+      crs_impl.ElementIdSetHandle* nativeObj,
+      ref ISet<Autodesk.Revit.Proxy.DB.ElementIdProxy> managedObj,
+      _api_proxytype_tag_set collectionType)
+    {
+      HashSet<Autodesk.Revit.Proxy.DB.ElementIdProxy> set = new HashSet<Autodesk.Revit.Proxy.DB.ElementIdProxy>();
+      long head = *(long*) nativeObj;
+      if (head != 0L)
+        Module1.ReadElementIdSubtree(*(long*) (head + 8L), set);
+      managedObj = set;
+    }
+
+    private static unsafe void ReadElementIdSubtree(long node, HashSet<Autodesk.Revit.Proxy.DB.ElementIdProxy> set)
+    {
+      if (*(byte*) (node + 25L) != (byte) 0)
+        return;
+      Module1.ReadElementIdSubtree(*(long*) node, set);
+      set.Add(new Autodesk.Revit.Proxy.DB.ElementIdProxy(*Module1.AlbValueOffset((AlbHandle*) &node)));
+      Module1.ReadElementIdSubtree(*(long*) (node + 16L), set);
     }
 }

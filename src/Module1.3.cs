@@ -889,4 +889,195 @@ internal partial class Module1
         managedObj = new string((char*)Module1.GetAStringChars(nativeObj));
     }
 
+    /// <summary>
+    /// The null policy of the to-native converters, for a slot of the given size: with no conversion
+    /// parameter the slot is left untouched, with AllowNull it is zeroed, and otherwise an
+    /// argument-null exception naming convParam.ArgName is thrown.
+    /// </summary>
+    internal static unsafe void ApplyNullPolicy(void* nativeObj, int size, ManagedProxyToNativeParameter convParam, [CallerFilePath] string file = "", [CallerLineNumber] int line = 0, [CallerMemberName] string function = "")
+    {
+        if (convParam is null)
+        {
+            return;
+        }
+        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        {
+            new Span<byte>(nativeObj, size).Clear();
+            return;
+        }
+        throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(file, line, function), convParam.ArgName, convParam.ToString());
+    }
+
+    /// <summary>
+    /// Points a native vector (three words: first, last, end of storage) at new zeroed storage for
+    /// count elements, and returns its first element. The vector's former storage is not freed.
+    /// </summary>
+    internal static unsafe void* AllocateVector(void* vector, int count, int elementSize)
+    {
+        ulong bytes = (ulong)count * (ulong)elementSize;
+        byte* first = (byte*)Allocate(bytes);
+        new Span<byte>(first, (int)bytes).Clear();
+        long* words = (long*)vector;
+        words[0] = (long)first;
+        words[1] = (long)(first + bytes);
+        words[2] = words[1];
+        return first;
+    }
+
+    // Element references from native belong to the document: a null pointer gives null, else a
+    // proxy that does not own the element.
+    internal static unsafe void ConvertBoundaryConditionsFromNative(BoundaryConditions* nativeObj, ref BoundaryConditionsProxy managedObj) => managedObj = nativeObj == null ? null : (BoundaryConditionsProxy)BoundaryConditionsProxy_BoundaryConditions_Creator(nativeObj, false);
+
+    internal static unsafe void ConvertDocumentFromNative(ADocument* nativeObj, ref DocumentProxy managedObj) => managedObj = nativeObj == null ? null : new DocumentProxy(nativeObj);
+
+    internal static unsafe void ConvertLineLoadFromNative(LineLoad* nativeObj, ref LineLoadProxy managedObj) => managedObj = nativeObj == null ? null : (LineLoadProxy)LineLoadProxy_LineLoad_Creator(nativeObj, false);
+
+    internal static unsafe void ConvertLoadCaseFromNative(LoadCase* nativeObj, ref LoadCaseProxy managedObj) => managedObj = nativeObj == null ? null : (LoadCaseProxy)LoadCaseProxy_LoadCase_Creator(nativeObj, false);
+
+    internal static unsafe void ConvertLoadCombinationFromNative(LoadCombination* nativeObj, ref LoadCombinationProxy managedObj) => managedObj = nativeObj == null ? null : (LoadCombinationProxy)LoadCombinationProxy_LoadCombination_Creator(nativeObj, false);
+
+    internal static unsafe void ConvertLoadNatureFromNative(LoadNatureElem* nativeObj, ref LoadNatureProxy managedObj) => managedObj = nativeObj == null ? null : (LoadNatureProxy)LoadNatureProxy_LoadNatureElem_Creator(nativeObj, false);
+
+    internal static unsafe void ConvertLoadUsageFromNative(LoadUsageElem* nativeObj, ref LoadUsageProxy managedObj) => managedObj = nativeObj == null ? null : (LoadUsageProxy)LoadUsageProxy_LoadUsageElem_Creator(nativeObj, false);
+
+    internal static unsafe void ConvertPointLoadFromNative(PointLoad* nativeObj, ref PointLoadProxy managedObj) => managedObj = nativeObj == null ? null : (PointLoadProxy)PointLoadProxy_PointLoad_Creator(nativeObj, false);
+
+    internal static unsafe void CreateAnalyticalLinkProxy(AnalyticalLink* nativeObj, ref AnalyticalLinkProxy managedObj) => managedObj = nativeObj == null ? null : (AnalyticalLinkProxy)AnalyticalLinkProxy_AnalyticalLink_Creator(nativeObj, false);
+
+    internal static unsafe void CreateAnalyticalMemberProxy(AnalyticalMember* nativeObj, ref AnalyticalMemberProxy managedObj) => managedObj = nativeObj == null ? null : (AnalyticalMemberProxy)AnalyticalMemberProxy_AnalyticalMember_Creator(nativeObj, false);
+
+    internal static unsafe void CreateAnalyticalNodeDataProxy(AnalyticalNodeCell* nativeObj, ref AnalyticalNodeDataProxy managedObj) => managedObj = nativeObj == null ? null : (AnalyticalNodeDataProxy)AnalyticalNodeDataProxy_AnalyticalNodeCell_Creator(nativeObj, false);
+
+    internal static unsafe void CreateAnalyticalOpeningProxy(AnalyticalOpening* nativeObj, ref AnalyticalOpeningProxy managedObj) => managedObj = nativeObj == null ? null : (AnalyticalOpeningProxy)AnalyticalOpeningProxy_AnalyticalOpening_Creator(nativeObj, false);
+
+    internal static unsafe void CreateAnalyticalPanelProxy(AnalyticalPanel* nativeObj, ref AnalyticalPanelProxy managedObj) => managedObj = nativeObj == null ? null : (AnalyticalPanelProxy)AnalyticalPanelProxy_AnalyticalPanel_Creator(nativeObj, false);
+
+    internal static unsafe void CreateAreaLoadProxy(AreaLoad* nativeObj, ref AreaLoadProxy managedObj) => managedObj = nativeObj == null ? null : (AreaLoadProxy)AreaLoadProxy_AreaLoad_Creator(nativeObj, false);
+
+    /// <summary>
+    /// As ConvertMemberForcesToManaged does, the handle is cleared and the new proxy owns the curve.
+    /// </summary>
+    internal static unsafe void ConvertCurveFromNative(CurveHandle* nativeObj, ref CurveProxy managedObj)
+    {
+        GCurve* native = TakeGCurve(nativeObj);
+        managedObj = native == null ? null : new CurveProxy(native);
+    }
+
+    internal static unsafe void ConvertTransformFromNative(TransformHandle* nativeObj, ref TransformProxy managedObj)
+    {
+        Trf* native = TakeTrf(nativeObj);
+        managedObj = native == null ? null : new TransformProxy(native);
+    }
+
+    internal static unsafe void ConvertElementIdValueToNative(ElementIdProxy managedObj, ElementId* nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (managedObj is null)
+        {
+            ApplyNullPolicy(nativeObj, sizeof(ElementId), convParam);
+            return;
+        }
+        *nativeObj = managedObj.Value;
+    }
+
+    internal static unsafe void ConvertXyzToNative(XYZProxy managedObj, XYZ* nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (managedObj is null)
+        {
+            ApplyNullPolicy(nativeObj, sizeof(XYZ), convParam);
+            return;
+        }
+        *nativeObj = managedObj.Value;
+    }
+
+    /// <summary>
+    /// Writes the 16 bytes of the GUID, in the native GUID layout that System.Guid shares.
+    /// </summary>
+    internal static unsafe void ConvertGuidToNative(ref Guid managedObj, GUIDvalue* nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        *(Guid*)nativeObj = managedObj;
+    }
+
+    internal static unsafe void ConvertExternalServiceIdToNative(ExternalServiceIdProxy managedObj, ExternalServiceId* nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (managedObj is null)
+        {
+            ApplyNullPolicy(nativeObj, sizeof(ExternalServiceId), convParam);
+            return;
+        }
+        *(Guid*)nativeObj = managedObj.Guid;
+    }
+
+    internal static unsafe void ConvertStringToNative(string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (managedObj is null)
+        {
+            ApplyNullPolicy(nativeObj, sizeof(AString), convParam);
+            return;
+        }
+        InitializeAString(nativeObj, managedObj);
+    }
+
+    internal static unsafe void ReadElementIdArray(ElementIdArrayHandle* nativeObj, ref IList<ElementIdProxy> managedObj, _api_proxytype_tag_arr tag)
+    {
+        List<ElementIdProxy> list = new List<ElementIdProxy>();
+        AwhIterator it;
+        AwhIterator end;
+        ElementIdIteratorBegin(nativeObj, &it);
+        ElementIdIteratorAssign(&end, *(ElementId**)((long*)nativeObj + 1));
+        for (; !AwhIteratorEquals(&it, &end); AwhIteratorAdvance(&it))
+        {
+            list.Add(new ElementIdProxy(*AwhIteratorDereference(&it)));
+        }
+        managedObj = list;
+    }
+
+    internal static unsafe void WriteElementIdArray(ref IList<ElementIdProxy> managedObj, ElementIdArrayHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        if (managedObj is null)
+        {
+            ApplyNullPolicy(nativeObj, sizeof(ElementIdArrayHandle), convParam);
+            return;
+        }
+        ElementId* first = (ElementId*)AllocateVector(nativeObj, managedObj.Count, sizeof(ElementId));
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            ConvertElementIdValueToNative(managedObj[i], first + i, convParam);
+        }
+    }
+
+    /// <summary>
+    /// Reads an owner array: each proxy takes its load component and the slot is cleared.
+    /// </summary>
+    internal static unsafe void ReadLoadComponentArray(LoadComponentArrayHandle* nativeObj, ref IList<LoadComponentProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+    {
+        List<LoadComponentProxy> list = new List<LoadComponentProxy>();
+        AwiIterator it;
+        AwiIterator end;
+        ComponentVectorIteratorBegin((NativeHandleSeal*)nativeObj, &it);
+        AwiIteratorAssign(&end, *(LoadComponentHandle**)((long*)nativeObj + 1));
+        for (; !AwiIteratorEquals(&it, &end); AwiIteratorAdvance(&it))
+        {
+            LoadComponentProxy proxy = null;
+            ConvertLoadComponentFromNative(AwiIteratorDereference(&it), ref proxy);
+            list.Add(proxy);
+        }
+        managedObj = list;
+    }
+
+    /// <summary>
+    /// Stores the proxies' load components; the proxies keep ownership.
+    /// </summary>
+    internal static unsafe void WriteLoadComponentArray(ref IList<LoadComponentProxy> managedObj, LoadComponentOwnerHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+    {
+        if (managedObj is null)
+        {
+            ApplyNullPolicy(nativeObj, sizeof(LoadComponentOwnerHandle), convParam);
+            return;
+        }
+        AllocateVector(nativeObj, managedObj.Count, 8);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            ConvertLoadComponentToNative(managedObj[i], (LoadComponent**)ComponentVectorElementAt((NativeHandleSeal*)nativeObj, i), convParam);
+        }
+    }
 }

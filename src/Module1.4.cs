@@ -371,7 +371,7 @@ internal partial class Module1
         DestroyProxyLink((ProxyLink*)h);
     }
     /// <summary>
-    /// An empty handle maps to a null proxy, so ConvertReleaseConditionsFromNative is only reached
+    /// An empty handle maps to a null proxy, so ConvertReleaseConditionsToManaged is only reached
     /// with a non-null pointer.
     /// </summary>
     internal unsafe static void ReleaseConditionsToManagedOwner(ReleaseConditionsHandle* nativeObj, ref ReleaseConditionsProxy managedObj, _api_proxytype_tag_owner tag)
@@ -382,11 +382,11 @@ internal partial class Module1
         }
         else
         {
-            ConvertReleaseConditionsFromNative(nativeObj, ref managedObj);
+            ConvertReleaseConditionsToManaged(nativeObj, ref managedObj);
         }
     }
     /// <summary>
-    /// An empty handle maps to a null proxy, so ConvertMemberForcesFromNative only sees non-null
+    /// An empty handle maps to a null proxy, so ConvertMemberForcesToManaged only sees non-null
     /// pointers.
     /// </summary>
     internal unsafe static void MemberForcesToManagedOwner(MemberForcesHandle* nativeObj, ref MemberForcesProxy managedObj, _api_proxytype_tag_owner tag)
@@ -397,7 +397,7 @@ internal partial class Module1
         }
         else
         {
-            ConvertMemberForcesFromNative(nativeObj, ref managedObj);
+            ConvertMemberForcesToManaged(nativeObj, ref managedObj);
         }
     }
     internal unsafe static void CurveLoopToNativePointer(ref CurveLoopProxy managedObj, CurveLoop** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -780,11 +780,11 @@ internal partial class Module1
     }
     internal unsafe static void ReleaseConditionsFromNative(ReleaseConditionsHandle* nativeObj, ref ReleaseConditionsProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        ConvertReleaseConditionsFromNative(nativeObj, ref managedObj);
+        ConvertReleaseConditionsToManaged(nativeObj, ref managedObj);
     }
     internal unsafe static void MemberForcesFromNative(MemberForcesHandle* nativeObj, ref MemberForcesProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        ConvertMemberForcesFromNative(nativeObj, ref managedObj);
+        ConvertMemberForcesToManaged(nativeObj, ref managedObj);
     }
     internal unsafe static void LoadComponentFromNative(LoadComponentHandle* nativeObj, ref LoadComponentProxy managedObj, _api_proxytype_tag_refclass tag)
     {

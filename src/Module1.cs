@@ -1231,7 +1231,7 @@ internal partial class Module1
 
     /// <summary>
     /// A null proxy has three outcomes. With no conversion parameter, the output is left untouched.
-    /// With kReturnNull, null is written. Otherwise an argument-null exception naming
+    /// With AllowNull, null is written. Otherwise an argument-null exception naming
     /// convParam.ArgName is thrown.
     /// </summary>
     internal static unsafe void ConvertDocumentToNative(DocumentProxy managedObj, ADocument** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -1244,7 +1244,7 @@ internal partial class Module1
                 // stays.
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.kReturnNull)
+            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
             {
                 *(long*)nativeObj = 0;
                 return;
@@ -1311,7 +1311,7 @@ internal partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.kReturnNull)
+            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
             {
                 *(long*)nativeObj = 0;
                 return;
@@ -1353,7 +1353,7 @@ internal partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.kReturnNull)
+            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
             {
                 *(long*)nativeObj = 0;
                 return;
@@ -1381,5 +1381,27 @@ internal partial class Module1
         }
         *(long*)nativeObj = 0;
         managedObj = new ReleaseConditionsProxy(native);
+    }
+
+    /// <summary>
+    /// The release rule of an owned native object, as LoadComponentProxy applies it. On Dispose it
+    /// is freed at once. On the finalizer path it goes to the host's hospice when there is an owner,
+    /// and is freed here only when this thread may delete native objects. True means the caller
+    /// frees it now.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool DiscardOrFree(void* p, [MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+        {
+            return true;
+        }
+        DiscardedObjectsHospice* owner = GetHospiceOwner();
+        if (owner != null)
+        {
+            DiscardIntoHospice(GetDiscardedObjectsHospice(owner), p);
+            return false;
+        }
+        return CanDeleteNativeObjects();
     }
 }

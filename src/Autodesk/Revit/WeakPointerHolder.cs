@@ -12,6 +12,44 @@ internal class WeakPointerHolder : IDisposable
     private unsafe NativeWeakHandle* m_weakPtr;
 
     /// <summary>
+    /// A null target gives an empty holder; otherwise the holder allocates one proxy link to the
+    /// target, which reads null once the host deletes the target.
+    /// </summary>
+    internal unsafe WeakPointerHolder(void* target)
+    {
+      if (target != null)
+      {
+        NativeWeakHandle* link = (NativeWeakHandle*) Module1.@new(8UL);
+        *(long*) link = 0L;
+        Module1.SetProxyLinkTarget((ProxyLink*) link, (ReferenceableClass*) target);
+        this.m_weakPtr = link;
+      }
+    }
+
+    ~WeakPointerHolder()
+    {
+      this.Dispose(false);
+    }
+
+    /// <summary>
+    /// Whether the link still has a target.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe bool isValid()
+    {
+      return this.getValidPtr() != null;
+    }
+
+    /// <summary>
+    /// The target, or null when the holder is empty or the host deleted the target.
+    /// </summary>
+    internal unsafe AnalyticalNodeCell* getValidPtr()
+    {
+      NativeWeakHandle* link = this.m_weakPtr;
+      return link == null ? null : (AnalyticalNodeCell*) Module1.GetProxyLinkTarget((ProxyLink*) link);
+    }
+
+    /// <summary>
     /// The field is cleared in finally, so a throwing release still leaves the holder empty, and
     /// repeat calls do nothing.
     /// </summary>

@@ -12,6 +12,14 @@ namespace Autodesk.Revit.Proxy.DB.Structure
     // C#: Proxy class for Autodesk.Revit.DB.Structure.AnalyticalLine
     internal class AnalyticalLineProxy : AnalyticalElementProxy
     {
+        /// <summary>
+        /// The owned flag is passed through unchanged, so the element proxy decides whether this proxy
+        /// frees the native object.
+        /// </summary>
+        internal unsafe AnalyticalLineProxy(AnalyticalLine* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((Element*) @object, owned)
+        {
+        }
+
         private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);

@@ -19,6 +19,41 @@ internal partial class AnalyticalNodeDataProxy : IDisposable
     /// </summary>
     protected readonly WeakPointerHolder m_wpRefObject;
     protected unsafe AnalyticalNodeCell* m_pOwnedObject;
+
+    /// <summary>
+    /// An owned cell is freed by this proxy; otherwise the proxy holds a weak link that reads
+    /// invalid once the host deletes the cell.
+    /// </summary>
+    internal unsafe AnalyticalNodeDataProxy(AnalyticalNodeCell* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      if (owned)
+      {
+        this.m_pOwnedObject = @object;
+        this.m_wpRefObject = new WeakPointerHolder(null);
+      }
+      else
+        this.m_wpRefObject = new WeakPointerHolder(@object);
+    }
+
+    ~AnalyticalNodeDataProxy()
+    {
+      this.Dispose(false);
+    }
+
+    /// <summary>
+    /// Explicit disposal frees an owned cell at once; on the finalizer path it goes to the hospice,
+    /// or is deleted where the host allows it.
+    /// </summary>
+    internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+      AnalyticalNodeCell* objPtr = this.m_pOwnedObject;
+      if (objPtr != null)
+      {
+        if (Module1.DiscardOrFree((void*) objPtr, disposing))
+          Module1.delete((void*) objPtr);
+        this.m_pOwnedObject = null;
+      }
+    }
     
     private void ReleaseOnDispose()
     {

@@ -6,6 +6,7 @@ using Autodesk.Revit.Attributes;
 using Autodesk.Revit.Structural;
 using Autodesk.Revit.DB.ExtensibleStorage;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.Exceptions;
 
 namespace Autodesk.Revit.Proxy.DB.Structure
@@ -16,6 +17,18 @@ namespace Autodesk.Revit.Proxy.DB.Structure
 /// </summary>
 internal class AnalyticalSurfaceBaseProxy : AnalyticalElementProxy
 {
+    /// <summary>
+    /// The owned flag is passed through unchanged, so the element proxy decides whether this proxy
+    /// frees the native object.
+    /// </summary>
+    internal unsafe AnalyticalSurfaceBaseProxy(AnalyticalSurfaceBase* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((Element*) @object, owned)
+    {
+    }
+
+    internal unsafe AnalyticalSurfaceBaseProxy(AnalyticalSurfaceBase* @object) : base((Element*) @object)
+    {
+    }
+
     
     private void ReleaseOnDispose()
     {

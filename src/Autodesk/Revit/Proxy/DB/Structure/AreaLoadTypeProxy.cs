@@ -30,6 +30,11 @@ internal class AreaLoadTypeProxy : LoadTypeBaseProxy
     {
     }
 
+    internal unsafe AreaLoadType* getNativeObjectAsAreaLoadType()
+    {
+      return (AreaLoadType*) this.getValidObject();
+    }
+
     
     private void ReleaseOnDispose()
     {

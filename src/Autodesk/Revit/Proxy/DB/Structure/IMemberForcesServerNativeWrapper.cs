@@ -16,6 +16,10 @@ namespace Autodesk.Revit.Proxy.DB.Structure
 /// </summary>
 internal class IMemberForcesServerNativeWrapper : Autodesk.Revit.Proxy.DB.ExternalService.IExternalServerNativeWrapper, IMemberForcesServerBase
 {
+    internal unsafe IMemberForcesServerNativeWrapper(void* nativeServer) : base(nativeServer)
+    {
+    }
+
     
     private void ReleaseOnDispose()
     {

@@ -30,6 +30,11 @@ internal class LineLoadTypeProxy : LoadTypeBaseProxy
     {
     }
 
+    internal unsafe LineLoadType* getNativeObjectAsLineLoadType()
+    {
+      return (LineLoadType*) this.getValidObject();
+    }
+
     
     private void ReleaseOnDispose()
     {

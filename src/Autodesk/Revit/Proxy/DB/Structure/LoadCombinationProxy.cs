@@ -8,6 +8,14 @@ namespace Autodesk.Revit.Proxy.DB.Structure
     /// </summary>
     internal class LoadCombinationProxy : ElementProxy
     {
+        /// <summary>
+        /// The owned flag is passed through unchanged, so the element proxy decides whether this proxy
+        /// frees the native object.
+        /// </summary>
+        internal unsafe LoadCombinationProxy(LoadCombination* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((Element*) @object, owned)
+        {
+        }
+
         private void DisposeResources()
         {
             ReleaseUnmanagedResources(true);

@@ -36,6 +36,11 @@ namespace Autodesk.Revit.Proxy.DB.Structure
             GC.KeepAlive(this);
         }
 
+        ~LoadComponentProxy()
+        {
+            Dispose(false);
+        }
+
         private void DisposeResources()
         {
             ReleaseUnmanagedResources(true);

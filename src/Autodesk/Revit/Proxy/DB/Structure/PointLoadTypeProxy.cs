@@ -30,6 +30,11 @@ internal class PointLoadTypeProxy : LoadTypeBaseProxy
     {
     }
 
+    internal unsafe PointLoadType* getNativeObjectAsPointLoadType()
+    {
+      return (PointLoadType*) this.getValidObject();
+    }
+
     
     private void ReleaseOnDispose()
     {

@@ -45,6 +45,11 @@ internal class ReleaseConditionsProxy : IDisposable
       GC.KeepAlive((object) this);
     }
 
+    ~ReleaseConditionsProxy()
+    {
+      this.Dispose(false);
+    }
+
     /// <summary>
     /// Explicit disposal deletes the native object at once; on the finalizer path it is handed to
     /// the discarded-objects hospice when one exists, and deleted directly only when the second
