@@ -1,8 +1,9 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-// C++ layout and size placeholders for the native types that the module passes by pointer. Only
-// the size is known; the field only gives the struct storage.
+// C++ layout and size placeholders for the native types that the module passes by pointer. The
+// sizes are the native ones where the module knows them (a handle, box or iterator is one word, a
+// vector three); the others hold one word. The field only gives the struct its storage.
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct ADocument

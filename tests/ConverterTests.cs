@@ -68,6 +68,18 @@ public unsafe class ConverterTests
         Assert.Equal((IntPtr)native, (IntPtr)slot);
         Assert.True(element.IsValidObject);
         element.Dispose();
+
+        void* type = Native.Block(8);
+        var area = (AreaLoadTypeProxy)Module1.AreaLoadTypeProxy_AreaLoadType_Creator((AreaLoadType*)type, false);
+        var line = (LineLoadTypeProxy)Module1.LineLoadTypeProxy_LineLoadType_Creator((LineLoadType*)type, false);
+        var point = (PointLoadTypeProxy)Module1.PointLoadTypeProxy_PointLoadType_Creator((PointLoadType*)type, false);
+        long* slots = stackalloc long[3];
+        Module1.WriteAreaLoadType(ref area, (AreaLoadType**)slots, null, default);
+        Module1.WriteLineLoadType(ref line, (LineLoadType**)(slots + 1), null);
+        Module1.WritePointLoadType(ref point, (PointLoadType**)(slots + 2), null);
+        Assert.Equal(new[] { (long)type, (long)type, (long)type }, new ReadOnlySpan<long>(slots, 3).ToArray());
+        Module1.delete(type);
+        Assert.Throws<InvalidObjectExceptionProxy>(() => Module1.WritePointLoadType(ref point, (PointLoadType**)slots, null));
     }
 
     private static readonly Func<IntPtr, object>[] ElementReaders =

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Threading;
-using System.Threading.Tasks;
 using Xunit;
 
 public unsafe class NativeHelperTests
@@ -179,17 +178,18 @@ public unsafe class NativeHelperTests
         DiscardedObjectsHospice.CriticalBlock block;
         Module1.EnterCriticalBlock(&block, (_RTL_CRITICAL_SECTION*)&section);
         int entered = 0;
-        Task second = Task.Run(() =>
+        var second = new Thread(() =>
         {
             DiscardedObjectsHospice.CriticalBlock other;
             Module1.EnterCriticalBlock(&other, (_RTL_CRITICAL_SECTION*)address);
             Volatile.Write(ref entered, 1);
             Module1.LeaveCriticalBlock(&other);
         });
-        Assert.False(second.Wait(200));
+        second.Start();
+        Assert.False(second.Join(200));
         Assert.Equal(0, Volatile.Read(ref entered));
         Module1.LeaveCriticalBlock(&block);
-        Assert.True(second.Wait(5000));
+        Assert.True(second.Join(5000));
         Assert.Equal(0, Module1.DestroyCriticalSection(&section));
     }
 

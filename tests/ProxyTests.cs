@@ -53,20 +53,6 @@ public unsafe class ProxyTests
     }
 
     [Fact]
-    public void LoadTypeProxiesGiveTheirOwnNativeType()
-    {
-        void* native = Native.Block(8);
-        var area = (AreaLoadTypeProxy)Module1.AreaLoadTypeProxy_AreaLoadType_Creator((AreaLoadType*)native, false);
-        var line = (LineLoadTypeProxy)Module1.LineLoadTypeProxy_LineLoadType_Creator((LineLoadType*)native, false);
-        var point = (PointLoadTypeProxy)Module1.PointLoadTypeProxy_PointLoadType_Creator((PointLoadType*)native, false);
-        Assert.Equal((IntPtr)native, (IntPtr)area.getNativeObjectAsAreaLoadType());
-        Assert.Equal((IntPtr)native, (IntPtr)line.getNativeObjectAsLineLoadType());
-        Assert.Equal((IntPtr)native, (IntPtr)point.getNativeObjectAsPointLoadType());
-        Module1.delete(native);
-        Assert.Throws<InvalidObjectExceptionProxy>(() => { point.getNativeObjectAsPointLoadType(); });
-    }
-
-    [Fact]
     public void AWeaklyHeldNodeCellReadsInvalidOnceTheHostDeletedIt()
     {
         void* cell = Native.Block(8);

@@ -16,8 +16,7 @@ internal class CurveLoopProxy : OwnedNativeObjectProxy
 
     protected override unsafe void FreeNativeObject(void* p)
     {
-      Module1.DestroyCurveLoop((CurveLoop*) p);
-      Module1.FreeCurveLoopMemory((CurveLoop*) p);
+      Module1.ReleaseCurveLoop((CurveLoop*) p, 1U);
     }
   }
 }
