@@ -73,7 +73,7 @@ internal class ElementProxy : IDisposable
       if (pElement == null)
       {
         string msg = "Cannot access disposed object of type Element.";
-        throw new InvalidObjectExceptionProxy(new FunctionIdProxy("ElementProxy.cs", 73, "Autodesk::Revit::Proxy::DB::ElementProxy::getValidObject"), msg);
+        throw new InvalidObjectExceptionProxy(new FunctionIdProxy("ElementProxy.cs", 76, "Autodesk::Revit::Proxy::DB::ElementProxy::getValidObject"), msg);
       }
       GC.KeepAlive((object) this);
       return pElement;
