@@ -34,8 +34,7 @@ internal partial class Module1
     {
         if (bytes >= 4096UL)
         {
-            ClearProxyLinks(p);
-            NativeMemory.AlignedFree(p);
+            DeallocateMemory(p);
         }
         else
         {
