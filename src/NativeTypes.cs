@@ -3,7 +3,8 @@ using System.Runtime.InteropServices;
 
 // C++ layout and size placeholders for the native types that the module passes by pointer. The
 // sizes are the native ones where the module knows them (a handle, box or iterator is one word, a
-// vector three); the others hold one word. The field only gives the struct its storage.
+// vector three, release conditions seven one-byte flags); the others hold one word. The field only
+// gives the struct its storage, and is no wider than the size.
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct ADocument
@@ -1128,7 +1129,7 @@ internal struct ReferenceableClass
 [StructLayout(LayoutKind.Sequential, Size = 7)]
 internal struct ReleaseConditions
 {
-    private long nativeData;
+    private byte nativeData;
 }
 
 [NativeCppClass]

@@ -202,5 +202,8 @@ public unsafe class ProxyTests
         Module1.DeleteReleaseConditions(conditions, 1U);
         Module1.DeleteMemberForcesServiceData(data, 1U);
         Assert.False(componentWatch.isValid() || forcesWatch.isValid() || conditionsWatch.isValid() || dataWatch.isValid());
+        byte* sevenFlagsAndNext = stackalloc byte[8] { 1, 1, 1, 1, 1, 1, 1, 9 };
+        Module1.DeleteReleaseConditions((ReleaseConditions*)sevenFlagsAndNext, 0U);
+        Assert.Equal(new byte[] { 0, 0, 0, 0, 0, 0, 0, 9 }, new Span<byte>(sevenFlagsAndNext, 8).ToArray());
     }
 }
